@@ -21,9 +21,15 @@ namespace utils
 			
 			StreamReader instream = new StreamReader(stream, System.Text.Encoding.UTF8);
 			
-			sb=instream.ReadToEnd();
-            
-			instream.Close();
+			try
+			{
+				sb=instream.ReadToEnd();
+			}
+			finally
+			{
+				instream.Close();
+				response.Close();
+			}
             // Responses of ten characters or fewer are dropped, and then no folder or file is
             // created.
             if(sb.Length>10){
