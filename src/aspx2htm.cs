@@ -11,7 +11,7 @@ namespace utils
 		}
 		public  static void process(String src,String objDir,String objFile)
 		{
-			String sb;
+			String page;
 			
 			WebRequest request = WebRequest.Create(src);
 			
@@ -23,7 +23,7 @@ namespace utils
 			
 			try
 			{
-				sb=instream.ReadToEnd();
+				page=instream.ReadToEnd();
 			}
 			finally
 			{
@@ -32,13 +32,13 @@ namespace utils
 			}
             // Responses of ten characters or fewer are dropped, and then no folder or file is
             // created.
-            if(sb.Length>10){
+            if(page.Length>10){
 			if (!Directory.Exists(objDir))
 				Directory.CreateDirectory(objDir);
 			// objDir needs a trailing separator, and an existing file is overwritten.
 			FileStream stm=new FileStream(objDir+objFile,FileMode.Create,FileAccess.Write );
 			StreamWriter outstm=new StreamWriter(stm,System.Text.Encoding.UTF8);
-			outstm.WriteLine(sb);
+			outstm.WriteLine(page);
 			outstm.Close();
             stm.Close();
 			     }
